@@ -1,0 +1,20 @@
+using System;
+
+namespace MIROLIX.SCD.Entities
+{
+    public partial class SCDPropertyReference
+    {
+        public string IdPropertyReference { get; set; }
+        public string IdProperty { get; set; }
+        public string IdPropertyChild { get; set; }
+        public Nullable<bool> IsRequired { get; set; }
+        public string Regex { get; set; }
+        public Nullable<bool> IsUnique { get; set; }
+        public byte Order { get; set; }
+        public string SectionCodeName { get; set; }
+        public DateTime InsertDateTime { get; set; }
+        public string IdUserUpdate { get; set; }
+        public Nullable<DateTime> UpdateDateTime { get; set; }
+        public Nullable<bool> IsDisabled { get; set; }
+    }
+}
