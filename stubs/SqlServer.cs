@@ -25,7 +25,7 @@ namespace MIROLIX.SCD.Entities
     {
         protected override string GetDbProviderManifestToken(DbConnection connection) => "2012";
 
-        protected override DbProviderManifest GetDbProviderManifest(string manifestToken) => SqlProviderServices.Instance.GetProviderManifest("2012");
+        protected override DbProviderManifest GetDbProviderManifest(string manifestToken) => SqlProviderServices.Instance.GetProviderManifest(manifestToken);
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest manifest, DbCommandTree tree)
             => new SqliteCommandDefinition(SqlProviderServices.Instance.CreateCommandDefinition(manifest, tree).CreateCommand());
